@@ -1,0 +1,9 @@
+using System;
+
+public class GJUtils
+{
+    public static long GetFreeMemory()
+    {
+        return GC.GetTotalMemory(false);
+    }
+}
