@@ -11,6 +11,7 @@ public class GJGameCenter
 
     public static void ReportAchievement(string id, int percent)
     {
+        UnityEngine.Social.ReportProgress(id, percent, success => UnityEngine.Debug.Log("GJGameCenter.ReportAchievement " + id + ": " + success));
     }
 
 }

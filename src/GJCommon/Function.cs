@@ -1,0 +1,4 @@
+namespace GJCommon
+{
+    public delegate void Function();
+}
