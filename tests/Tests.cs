@@ -61,6 +61,11 @@ public class Tests
         while (!ping.isDone)
             Thread.Sleep(10);
         Assert.True(ping.HasError);
+
+        ping = new PingGG.Ping("http://127.0.0.1:8765/");
+        ping.Dispose();
+        Thread.Sleep(100);
+        Assert.False(ping.isDone);
     }
 
     [Fact]

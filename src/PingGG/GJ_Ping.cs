@@ -37,14 +37,11 @@ namespace PingGG
             _www = new WWW(host);
         }
 
-        /// <summary>
-        /// Does not clear the request, so isDone can still read a request that has already been
-        /// disposed here.
-        /// </summary>
         public void Dispose()
         {
             if (_www != null)
                 _www.Dispose();
+            _www = null;
         }
     }
 }
